@@ -1,0 +1,13 @@
+namespace UHFReaderConfigurator.Models.Enums
+{
+    public enum EUpdateStage
+    {
+        InitReader,
+        Jump2Booter,
+        IapInit,
+        IapErase,
+        IapWrite,
+        CheckCrc,
+        IapJump2User
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using UHFReaderConfigurator.Models.Enums;
+
+namespace UHFReaderConfigurator.Reader
+{
+    internal sealed partial class UHFReader188 : IReaderModel, IDisposable
+    {
+        private const byte ReaderNumber = 255;  // "FF"
+
+        private readonly DeviceInfo deviceInfo = new DeviceInfo();
+
+        public EReaderModel Model => EReaderModel.UHF188;
+
+        public void Dispose()
+        {
+            try
+            {
+                if (!Connected) return;
+
+                switch (deviceInfo.ConnectionType)
+                {
+                    case EConnectionType.COM:
+                        DisconnectCOMAsync().Wait();
+                        break;
+                    case EConnectionType.TCPIP:
+                        DisconnectTCPIPAsync().Wait();
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+            }
+        }
+
+        private sealed class DeviceInfo
+        {
+            public byte ComAddress;
+            public EConnectionType ConnectionType;
+            public int Handle;
+            public string IPAddress;
+            public int LastOperationResult;
+            public int Port;
+        }
+    }
+}
