@@ -4,13 +4,7 @@ using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.ViewInfo;
 using NLog;
@@ -525,6 +519,7 @@ namespace UHFReaderConfigurator
             var culture = e.Item.Tag.ToString();
 
             Settings.Default.Lang = culture;
+            Settings.Default.Save();
             Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
 
             SetLangButtonsState();

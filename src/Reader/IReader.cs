@@ -40,6 +40,6 @@ namespace UHFReaderConfigurator.Reader
 
         Task SetGeneralSettingsAsync(DeviceInformation info);
 
-        Task SetOutputDataSettingsAsync(OutputDataSettings settings);
+        Task SetOutputDataSettingsAsync(OutputDataSettings settings, DeviceInformation info);
     }
 }

@@ -187,9 +187,9 @@ namespace UHFReaderConfigurator.Reader
                 TagTime = settings.TagTime,
                 FirstWordAddress = settings.Startaddr,
                 WordNum = settings.DataLen,
-                WiegandFormat = (settings.Wiegand & 0x40) == 0 ? EWiegandFormat.EPC : EWiegandFormat.UII,
-                OutputMode = settings.Wiegand >> 7 == 1 ? EOutputMode.Serial : EOutputMode.Wiegand,
-                BitNumbering = (settings.Wiegand & 0x20) != 0 ? EBitNumbering.Hex : EBitNumbering.Dec,
+                WiegandFormat = (settings.Wiegand & 0x40) == 0 ? EWiegandFormat.Wiegand26 : EWiegandFormat.Wiegand34,
+                OutputMode = settings.Wiegand >> 7 == 1 ? EOutputMode.RS232RS485 : EOutputMode.Wiegand,
+                BitNumbering = (settings.Wiegand & 0x20) != 0 ? EBitNumbering.LowBitFirst : EBitNumbering.HighBitFirst,
                 MemoryInventory = ConvertToInventoryType(settings.Area),
                 Address = settings.Address,
                 Protocol = settings.Protocol,
@@ -322,12 +322,12 @@ namespace UHFReaderConfigurator.Reader
         private static byte GetWiegand(OutputDataSettings settings)
         {
             byte wiegand = 0;
-            if (settings.OutputMode == EOutputMode.Serial)
+            if (settings.OutputMode == EOutputMode.RS232RS485)
             {
                 wiegand = 0x80;
             }
-            wiegand = settings.WiegandFormat == EWiegandFormat.EPC ? (byte)(wiegand & 0xBF) : (byte)(wiegand | 0x40);
-            wiegand = settings.BitNumbering == EBitNumbering.Hex ? (byte)(wiegand | 0x20) : (byte)(wiegand & 0xDF);
+            wiegand = settings.WiegandFormat == EWiegandFormat.Wiegand26 ? (byte)(wiegand & 0xBF) : (byte)(wiegand | 0x40);
+            wiegand = settings.BitNumbering == EBitNumbering.LowBitFirst ? (byte)(wiegand | 0x20) : (byte)(wiegand & 0xDF);
 
             return wiegand;
         }

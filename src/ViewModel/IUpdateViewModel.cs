@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using UHFReaderConfigurator.Models.Enums;
-using UHFReaderConfigurator.Resources;
+using UHFReaderConfigurator.Common;
 
 namespace UHFReaderConfigurator.ViewModel
 {

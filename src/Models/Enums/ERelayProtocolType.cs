@@ -1,5 +1,3 @@
-using UHFReaderConfigurator.Resources;
-
 namespace UHFReaderConfigurator.Models.Enums
 {
     // <ZH>继电器协议</ZH>

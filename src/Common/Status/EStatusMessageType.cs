@@ -1,0 +1,9 @@
+namespace UHFReaderConfigurator.Common.Status
+{
+    internal enum EStatusMessageType
+    {
+        Info,
+        Success,
+        Error
+    }
+}

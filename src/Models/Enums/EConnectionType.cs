@@ -1,0 +1,8 @@
+namespace UHFReaderConfigurator.Models.Enums
+{
+    public enum EConnectionType
+    {
+        COM,
+        TCPIP
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UHFReaderConfigurator.Common.Status;
+using UHFReaderConfigurator.Reader;
+using UHFReaderConfigurator.ViewModel;
+
+namespace UHFReaderConfigurator.Tests
+{
+    /// <summary>
+    /// The readers, status stream and view models joined as Program joins them, with the network
+    /// module stand-in listening on 127.0.0.1. The readers are released at the end.
+    /// </summary>
+    internal sealed class Session : IDisposable, IObserver<StatusMessage>
+    {
+        private readonly IReaderModel[] readers = { new UHFReader188(), new UHFPrimeReader() };
+        private readonly Process netModule;
+
+        public Session()
+        {
+            netModule = Process.Start(new ProcessStartInfo("python3",
+                $"\"{Path.Combine(Root, "stubs", "netmodule", "netmodule.py")}\" --host 127.0.0.1")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            netModule.StandardOutput.ReadLine(); // "listening"
+            Connection = new ConnectionViewModel(readers, this) { ConnectedIPAddress = "127.0.0.1", ConnectedPort = "6000", ReaderAddress = "FF" };
+            Main = new MainViewModel(Connection, this);
+        }
+
+        public static string Root { get; } = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+
+        public ConnectionViewModel Connection { get; }
+        public MainViewModel Main { get; }
+        public List<StatusMessage> Status { get; } = new List<StatusMessage>();
+
+        public void Dispose()
+        {
+            foreach (var reader in readers) reader.Dispose();
+            netModule.Kill();
+            netModule.WaitForExit();
+        }
+
+        public void OnNext(StatusMessage value)
+        {
+            lock (Status) Status.Add(value);
+        }
+
+        public void OnError(Exception error)
+        {
+        }
+
+        public void OnCompleted()
+        {
+        }
+
+        /// <summary>
+        /// Runs the UI thread's messages until the condition holds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(20)) throw new TimeoutException();
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
