@@ -105,6 +105,7 @@ namespace UHFReaderConfigurator
                         SetAvailableCom();
                         SetAvailableInventory();
                         SetAvailableWorkModes();
+                        SetAvailableBands();
                     }));
 
             SetLangButtonsState();

@@ -159,8 +159,8 @@ namespace UHFReaderConfigurator.Tests
 
             Assert.Equal(Localization.Communicationerror, error.Message);
             Assert.False(session.Main.Connected);
-            Assert.Equal(new[] { 1, 2, 3 }, session.Status.Where(it => it.MessageType == EStatusMessageType.Error).Select(it => it.Attempt));
-            Assert.All(session.Status, it => Assert.Equal(Localization.Connecting, it.Method));
+            Assert.Equal(new[] { 1, 2, 3 }, session.Messages.Where(it => it.MessageType == EStatusMessageType.Error).Select(it => it.Attempt));
+            Assert.All(session.Messages, it => Assert.Equal(Localization.Connecting, it.Method));
         }
 
         [Fact]
@@ -174,7 +174,7 @@ namespace UHFReaderConfigurator.Tests
             var error = await Assert.ThrowsAsync<ReaderException>(() => session.Main.ApplyAsync());
 
             Assert.Equal(Localization.ParameterError, error.Message);
-            Assert.Equal(EStatusMessageType.Error, session.Status.Last().MessageType);
+            Assert.Equal(EStatusMessageType.Error, session.Messages.Last().MessageType);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reactive.Subjects;
 using System.Threading;
 using UHFReaderConfigurator.Common.Status;
 using UHFReaderConfigurator.Reader;
@@ -13,7 +14,7 @@ namespace UHFReaderConfigurator.Tests
     /// The readers, status stream and view models joined as Program joins them, with the network
     /// module stand-in listening on 127.0.0.1. The readers are released at the end.
     /// </summary>
-    internal sealed class Session : IDisposable, IObserver<StatusMessage>
+    internal sealed class Session : IDisposable
     {
         private readonly IReaderModel[] readers = { new UHFReader188(), new UHFPrimeReader() };
         private readonly Process netModule;
@@ -27,34 +28,23 @@ namespace UHFReaderConfigurator.Tests
                 RedirectStandardOutput = true
             });
             netModule.StandardOutput.ReadLine(); // "listening"
-            Connection = new ConnectionViewModel(readers, this) { ConnectedIPAddress = "127.0.0.1", ConnectedPort = "6000", ReaderAddress = "FF" };
-            Main = new MainViewModel(Connection, this);
+            Status.Subscribe(it => { lock (Messages) Messages.Add(it); });
+            Connection = new ConnectionViewModel(readers, Status) { ConnectedIPAddress = "127.0.0.1", ConnectedPort = "6000", ReaderAddress = "FF" };
+            Main = new MainViewModel(Connection, Status);
         }
 
         public static string Root { get; } = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
 
         public ConnectionViewModel Connection { get; }
         public MainViewModel Main { get; }
-        public List<StatusMessage> Status { get; } = new List<StatusMessage>();
+        public Subject<StatusMessage> Status { get; } = new Subject<StatusMessage>();
+        public List<StatusMessage> Messages { get; } = new List<StatusMessage>();
 
         public void Dispose()
         {
             foreach (var reader in readers) reader.Dispose();
             netModule.Kill();
             netModule.WaitForExit();
-        }
-
-        public void OnNext(StatusMessage value)
-        {
-            lock (Status) Status.Add(value);
-        }
-
-        public void OnError(Exception error)
-        {
-        }
-
-        public void OnCompleted()
-        {
         }
 
         /// <summary>
