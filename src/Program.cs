@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Subjects;
+using System.Threading;
 using System.Windows.Forms;
 using UHFReaderConfigurator.Common.Status;
 using UHFReaderConfigurator.Properties;
@@ -26,6 +27,8 @@ namespace UHFReaderConfigurator
             }
             finally
             {
+                // Dispose waits for the disconnect, which must not resume on the ended UI loop's context.
+                SynchronizationContext.SetSynchronizationContext(null);
                 foreach (var reader in readers) reader.Dispose();
                 Settings.Default.Save();
             }

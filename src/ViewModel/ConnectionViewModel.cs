@@ -123,9 +123,12 @@ namespace UHFReaderConfigurator.ViewModel
             Mask = Mask
         };
 
+        /// <summary>
+        /// Every set raises PropertyChanged, an unchanged value included: at start Main sets the
+        /// model the view model already has and relies on its handler to apply that model's rules.
+        /// </summary>
         private void Set<T>(ref T field, T value, [CallerMemberName] string name = null)
         {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }

@@ -82,6 +82,7 @@ namespace UHFReaderConfigurator.Tests
 
             Assert.Equal("03.01", Editor(form, "rowVersion").Text);
             Assert.Equal("admin", Editor(form, "rowUserName").Text);
+            Assert.False(Field<XtraTabPage>(form, "xtraTabPageFilterSettings").Enabled);
             Assert.False(Find(form, "barButtonItemConnect").Enabled);
             Assert.Equal($"{Localization.Reading}. {Localization.Succeeded}.", Find(form, "barStaticItemStatus").Text);
 

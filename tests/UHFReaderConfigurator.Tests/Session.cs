@@ -42,7 +42,8 @@ namespace UHFReaderConfigurator.Tests
 
         public void Dispose()
         {
-            foreach (var reader in readers) reader.Dispose();
+            // Dispose waits for the disconnect, which must not resume on a UI thread that is waiting.
+            System.Threading.Tasks.Task.Run(() => { foreach (var reader in readers) reader.Dispose(); }).Wait();
             netModule.Kill();
             netModule.WaitForExit();
         }
