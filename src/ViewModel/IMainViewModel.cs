@@ -58,11 +58,11 @@ namespace UHFReaderConfigurator.ViewModel
 
         [DXDisplayName(typeof(Localization), "Reading")]
         Task ReadAsync();
-        [DXDisplayName(typeof(Localization), "Applying")]
+        [DXDisplayName(typeof(Localization), "Write")]
         Task ApplyAsync();
         [DXDisplayName(typeof(Localization), "Reading")]
         Task ReadFilterSettingsAsync();
-        [DXDisplayName(typeof(Localization), "Applying")]
+        [DXDisplayName(typeof(Localization), "Write")]
         Task SetFilterSettingsAsync();
 
         void SetDefaults();

@@ -68,6 +68,8 @@ namespace UHFReaderConfigurator.Tests
             Assert.Equal("1.2.0", Editor(form, "rowVersion").Text);
             Assert.True(Field<XtraTabPage>(form, "xtraTabPageFilterSettings").Enabled);
             Assert.False(Field<XtraTabPage>(form, "xtraTabPageReaderNetSettings").Enabled);
+            Field<XtraTabControl>(form, "xtraTabControlReaderSettings").SelectedTabPage = Field<XtraTabPage>(form, "xtraTabPageFilterSettings");
+            Session.WaitFor(() => Editor(form, "rowFilterPassword").Text == "00000000");
             Click(form, "barButtonItemDisconnect");
 
             Choose(form, "rowReaderModel", "UHF 188");
