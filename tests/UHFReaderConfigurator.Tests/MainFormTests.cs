@@ -71,6 +71,7 @@ namespace UHFReaderConfigurator.Tests
             Field<XtraTabControl>(form, "xtraTabControlReaderSettings").SelectedTabPage = Field<XtraTabPage>(form, "xtraTabPageFilterSettings");
             Session.WaitFor(() => Editor(form, "rowFilterPassword").Text == "00000000");
             Click(form, "barButtonItemDisconnect");
+            Session.WaitFor(() => Find(form, "barButtonItemConnect").Enabled);
 
             Choose(form, "rowReaderModel", "UHF 188");
             Session.WaitFor(() => session.Connection.Com == ECom.Auto);
