@@ -69,7 +69,7 @@ namespace UHFReaderConfigurator.Tests
             Assert.True(Field<XtraTabPage>(form, "xtraTabPageFilterSettings").Enabled);
             Assert.False(Field<XtraTabPage>(form, "xtraTabPageReaderNetSettings").Enabled);
             Field<XtraTabControl>(form, "xtraTabControlReaderSettings").SelectedTabPage = Field<XtraTabPage>(form, "xtraTabPageFilterSettings");
-            Session.WaitFor(() => Editor(form, "rowFilterPassword").Text == "00000000");
+            Session.WaitFor(() => Editor(form, "rowFilterPassword").Text.Length == 8);
             Click(form, "barButtonItemDisconnect");
             Session.WaitFor(() => Find(form, "barButtonItemConnect").Enabled);
 

@@ -65,6 +65,9 @@ namespace UHFReaderConfigurator.Tests
             Assert.Equal(20, main.WiegandPulseWidth);
             Assert.Equal("12ab", main.Password);
 
+            // The simulated reader lives as long as the test run: later tests start from its defaults.
+            main.SetDefaults();
+            await main.ApplyAsync();
             await session.Connection.DisconnectAsync();
             Assert.False(main.Connected);
         }
