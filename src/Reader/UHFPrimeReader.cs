@@ -185,6 +185,7 @@ namespace UHFReaderConfigurator.Reader
                 WorkMode = (EWorkMode)settings.Workmode,
                 BeepDisabled = settings.Buzzertime == 0,
                 TagTime = settings.TagTime,
+                AddressType = EAddressType.Byte,
                 FirstWordAddress = settings.Startaddr,
                 WordNum = settings.DataLen,
                 WiegandFormat = (settings.Wiegand & 0x40) == 0 ? EWiegandFormat.Wiegand26 : EWiegandFormat.Wiegand34,

@@ -51,6 +51,7 @@ namespace UHFReaderConfigurator.Tests
             main.BitNumbering = EBitNumbering.LowBitFirst;
             main.WiegandPulseWidth = 20;
             main.Password = "12AB";
+            main.AddressType = EAddressType.Word;
             await main.ApplyAsync();
             main.SetDefaults();
             await main.ReadAsync();
@@ -63,7 +64,7 @@ namespace UHFReaderConfigurator.Tests
             Assert.Equal(("1A", 4), (main.FirstWordAddress, (int)main.WordNum));
             Assert.Equal((EWiegandFormat.Wiegand34, EBitNumbering.LowBitFirst), (main.WiegandFormat, main.BitNumbering));
             Assert.Equal(20, main.WiegandPulseWidth);
-            Assert.Equal("12ab", main.Password);
+            Assert.Equal(("12ab", EAddressType.Word), (main.Password, main.AddressType));
 
             // The simulated reader lives as long as the test run: later tests start from its defaults.
             main.SetDefaults();
@@ -97,7 +98,7 @@ namespace UHFReaderConfigurator.Tests
             session.Connection.ReaderModel = EReaderModel.UHFPrime;
             await session.Connection.ConnectAsync(ECom.COM1);
             await main.ReadAsync();
-            Assert.Equal(("1.2.0", EBand.EUBand, 0, 14), (main.Version, main.BandType, (int)main.BandMinFrequency, (int)main.BandMaxFrequency));
+            Assert.Equal(("1.2.0", EBand.EUBand, 0, 14, EAddressType.Byte), (main.Version, main.BandType, (int)main.BandMinFrequency, (int)main.BandMaxFrequency, main.AddressType));
 
             main.Power = EPower.Pw22;
             main.BandType = EBand.ChineseBand;
