@@ -3,7 +3,6 @@ using System.Reactive.Subjects;
 using System.Threading;
 using System.Windows.Forms;
 using UHFReaderConfigurator.Common.Status;
-using UHFReaderConfigurator.Properties;
 using UHFReaderConfigurator.Reader;
 using UHFReaderConfigurator.ViewModel;
 
@@ -30,7 +29,6 @@ namespace UHFReaderConfigurator
                 // Dispose waits for the disconnect, which must not resume on the ended UI loop's context.
                 SynchronizationContext.SetSynchronizationContext(null);
                 foreach (var reader in readers) reader.Dispose();
-                Settings.Default.Save();
             }
         }
     }
