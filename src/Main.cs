@@ -156,15 +156,15 @@ namespace UHFReaderConfigurator
         }
 
         /// <summary>
-        /// Acts only while the user is on the output-data row and the settings tabs are enabled,
-        /// which happens only while connected. Values set by code or loaded from the device do not
-        /// replace the address. Edits are posted on each change (see
-        /// repositoryItem_EditValueChanged), so the focus is still on this row when the change
+        /// Acts only while the user is on the output-data or Wiegand-format row and the settings
+        /// tabs are enabled, which happens only while connected. Values set by code or loaded from
+        /// the device do not replace the address. Edits are posted on each change (see
+        /// repositoryItem_EditValueChanged), so the focus is still on that row when the change
         /// arrives.
         /// </summary>
         void SetStartAddress()
         {
-            if (rowOutputData.IsFocused && xtraTabControlReaderSettings.Enabled)
+            if ((rowOutputData.IsFocused || rowWiegandFormat.IsFocused) && xtraTabControlReaderSettings.Enabled)
             {
                 if (mainViewModel.MemoryInventory is EMemoryInventory.TIDMemory or EMemoryInventory.EASAlarm)
                 {
@@ -386,7 +386,7 @@ namespace UHFReaderConfigurator
         {
             repositoryItemLookUpEditReaderModel.DataSource = Extensions.Localize<EReaderModel>();
             repositoryItemLookUpEditConnectionType.DataSource = Extensions.Localize<EConnectionType>();
-            repositoryItemLookUpEditCOMPortNumber.DataSource = Extensions.Localize<ECom>(it => it.ToString().Replace("COM", "COM "));
+            SetAvailableCom();
 
             rowConnectionType.Properties.Caption = Localization.ConnectionType;
             categoryCOMSettings.Properties.Caption = Localization.COMSettings;
@@ -409,8 +409,7 @@ namespace UHFReaderConfigurator
 
             repositoryItemLookUpEditOutputMode.DataSource =
                 Extensions.Localize<EOutputMode>();
-            repositoryItemLookUpEditOutMode.DataSource =
-                Extensions.Localize<EWorkMode>();
+            SetAvailableWorkModes();
             // Display text: "Pw28" becomes "28", a name such as "Pw05" becomes "5", and "Pw00"
             // trims to empty and is padded back to "0".
             repositoryItemLookUpEditPower.DataSource =
@@ -418,8 +417,7 @@ namespace UHFReaderConfigurator
                     new[] { EPower.Unknown });
             repositoryItemLookUpEditAddressType.DataSource =
                 Extensions.Localize<EAddressType>();
-            repositoryItemLookUpEditOutputData.DataSource =
-                Extensions.Localize<EMemoryInventory>();
+            SetAvailableInventory();
             repositoryItemLookUpEditSB.DataSource =
                 Extensions.Localize<EBitNumbering>();
             repositoryItemLookUpEditPulseInterval.DataSource =
@@ -531,8 +529,8 @@ namespace UHFReaderConfigurator
         /// <summary>
         /// Validation commits pending edits before connecting. A port that is not a number makes
         /// Convert.ToInt32 throw inside the try, and that is logged as a failed connection. The
-        /// controls switch to the connected state only when both connecting and the first read
-        /// succeed.
+        /// controls switch to the connected state once connecting succeeds, even if the first read
+        /// fails, so the session can still be read again or closed.
         /// </summary>
         async void barButtonItemConnect_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -571,7 +569,6 @@ namespace UHFReaderConfigurator
             catch
             {
                 logger.Error("Unable to read settings from device");
-                return;
             }
 
             SetConnectControlsState();

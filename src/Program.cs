@@ -1,6 +1,5 @@
 using System;
 using System.Reactive.Subjects;
-using System.Threading;
 using System.Windows.Forms;
 using UHFReaderConfigurator.Common.Status;
 using UHFReaderConfigurator.Reader;
@@ -26,8 +25,6 @@ namespace UHFReaderConfigurator
             }
             finally
             {
-                // Dispose waits for the disconnect, which must not resume on the ended UI loop's context.
-                SynchronizationContext.SetSynchronizationContext(null);
                 foreach (var reader in readers) reader.Dispose();
             }
         }

@@ -34,7 +34,7 @@ namespace UHFReaderConfigurator.Reader
                 }
 
 
-                DisconnectCOMAsync().Wait();
+                Task.Run(DisconnectCOMAsync).Wait();
             }
             catch (Exception ex)
             {
@@ -101,6 +101,7 @@ namespace UHFReaderConfigurator.Reader
 
             PrimeReaderInformation info = new PrimeReaderInformation();
             deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetDeviceInfo(deviceInfo.Handle, out info));
+            Guard.OperationResult(deviceInfo.LastOperationResult);
 
             PrimeReaderSettings settings = new PrimeReaderSettings();
             deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetDevicePara(deviceInfo.Handle, out settings));

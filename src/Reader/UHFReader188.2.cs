@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using UHFReaderConfigurator.Models.Enums;
 
 namespace UHFReaderConfigurator.Reader
@@ -20,10 +21,10 @@ namespace UHFReaderConfigurator.Reader
                 switch (deviceInfo.ConnectionType)
                 {
                     case EConnectionType.COM:
-                        DisconnectCOMAsync().Wait();
+                        Task.Run(DisconnectCOMAsync).Wait();
                         break;
                     case EConnectionType.TCPIP:
-                        DisconnectTCPIPAsync().Wait();
+                        Task.Run(DisconnectTCPIPAsync).Wait();
                         break;
                 }
             }

@@ -13,7 +13,7 @@ namespace UHFReaderConfigurator.Reader
     {
         private static ConnectionSettings GetNetSettingsFromDevice(ConnectionSettings connectionSettings)
         {
-            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            using Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(connectionSettings.ConnectedIPAddress), 65535);
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             GetDataBySocket("L", endPoint, socket);
@@ -45,7 +45,16 @@ namespace UHFReaderConfigurator.Reader
 
                 var buf = new byte[0x3E8];
                 socket.ReceiveTimeout = 10;
-                int bytesRec = socket.ReceiveFrom(buf, ref endPoint);
+                int bytesRec;
+                try
+                {
+                    bytesRec = socket.ReceiveFrom(buf, ref endPoint);
+                }
+                catch (SocketException)
+                {
+                    // No answer within the timeout: ask again.
+                    continue;
+                }
                 if (bytesRec <= 0) break;
 
                 var buf_to = new byte[bytesRec];
@@ -73,7 +82,7 @@ namespace UHFReaderConfigurator.Reader
 
         private static void SendNetSettingsToDevice(ConnectionSettings connectionSettings)
         {
-            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            using Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(connectionSettings.ConnectedIPAddress), 65535);
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             SendDataBySocket("W", endPoint, socket);

@@ -50,6 +50,12 @@ namespace UHFReaderConfigurator.Tests
             Assert.Equal(Localization.ResourceManager.GetString("GeneralSettings", Russian), Field<XtraTabPage>(form, "xtraTabPageReaderGeneralSettings").Text);
             Settings.Default.Reload();
             Assert.Equal("ru", Settings.Default.Lang);
+
+            // A switch keeps the lists of the chosen model.
+            Choose(form, "rowReaderModel", "UHF Prime");
+            Session.WaitFor(() => session.Connection.Com == ECom.COM1);
+            Click(form, "barItemRus");
+            Assert.Equal((false, 3), (Items(form, "rowCOMSettings_PortNum").Contains("Auto"), Items(form, "rowMode").Length));
         });
 
         [Fact]
@@ -76,6 +82,11 @@ namespace UHFReaderConfigurator.Tests
             Choose(form, "rowReaderModel", "UHF 188");
             Session.WaitFor(() => session.Connection.Com == ECom.Auto);
             Assert.True(Editor(form, "rowConnectionType").Enabled);
+
+            // Left connected: the session then releases the reader on this UI thread, as Program does at exit.
+            Choose(form, "rowReaderModel", "UHF Prime");
+            Session.WaitFor(() => session.Connection.Com == ECom.COM1);
+            Connect(session, form);
         });
 
         [Fact]
@@ -92,6 +103,14 @@ namespace UHFReaderConfigurator.Tests
             Click(form, "barButtonItemDisconnect");
             Session.WaitFor(() => Find(form, "barButtonItemConnect").Enabled);
             Assert.False(session.Main.Connected);
+
+            // A first read that fails still leaves the session open to be closed.
+            session.Connection.ConnectedIPAddress = "localhost";
+            Click(form, "barButtonItemConnect");
+            Session.WaitFor(() => Find(form, "barButtonItemDisconnect").Enabled);
+            Assert.StartsWith($"{Localization.Reading}. {Localization.Error}", Find(form, "barStaticItemStatus").Text);
+            Click(form, "barButtonItemDisconnect");
+            Session.WaitFor(() => !session.Main.Connected);
         });
 
         [Fact]
@@ -185,7 +204,7 @@ namespace UHFReaderConfigurator.Tests
                     done.Set();
                 }
             });
-            done.Wait();
+            Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "The UI thread hangs.");
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 

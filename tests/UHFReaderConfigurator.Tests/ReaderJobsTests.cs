@@ -152,6 +152,11 @@ namespace UHFReaderConfigurator.Tests
             await connection.SetNetReaderInformationAsync();
             await connection.GetNetInfoAsync();
             Assert.Equal(("UHF188", "6000"), (connection.DeviceName, connection.RemotePort));
+
+            // A module that does not answer is asked again and leaves the settings empty.
+            session.Dispose();
+            await connection.GetNetInfoAsync();
+            Assert.Equal(("", ""), (connection.UserName, connection.Mask));
         }
 
         [Fact]

@@ -42,8 +42,8 @@ namespace UHFReaderConfigurator.Tests
 
         public void Dispose()
         {
-            // Dispose waits for the disconnect, which must not resume on a UI thread that is waiting.
-            System.Threading.Tasks.Task.Run(() => { foreach (var reader in readers) reader.Dispose(); }).Wait();
+            foreach (var reader in readers) reader.Dispose();
+            if (netModule.HasExited) return;
             netModule.Kill();
             netModule.WaitForExit();
         }
