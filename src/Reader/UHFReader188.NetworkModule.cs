@@ -33,14 +33,14 @@ namespace UHFReaderConfigurator.Reader
 
         private static string GetDataBySocket(string request, EndPoint endPoint, Socket socket)
         {
-            var befor_str_send = Encoding.ASCII.GetBytes(request);
+            var requestBytes = Encoding.ASCII.GetBytes(request);
             int retryCount = -1;
             string result = "";
 
             while (retryCount < 3)
             {
                 retryCount++;
-                socket.SendTo(befor_str_send, endPoint);
+                socket.SendTo(requestBytes, endPoint);
                 Thread.Sleep(50);
 
                 var buf = new byte[0x3E8];
@@ -57,15 +57,15 @@ namespace UHFReaderConfigurator.Reader
                 }
                 if (bytesRec <= 0) break;
 
-                var buf_to = new byte[bytesRec];
+                var answerBytes = new byte[bytesRec];
 
-                Array.Copy(buf, buf_to, bytesRec);
-                string k = Encoding.ASCII.GetString(buf_to);
-                if (k.Substring(0, 1) != "A" || request == "L") break;
-                int sepIndex = k.IndexOf('|');
-                if (k.Substring(sepIndex + 1, k.Length - sepIndex - 1) == request.Split('|').Last())
+                Array.Copy(buf, answerBytes, bytesRec);
+                string answer = Encoding.ASCII.GetString(answerBytes);
+                if (answer.Substring(0, 1) != "A" || request == "L") break;
+                int sepIndex = answer.IndexOf('|');
+                if (answer.Substring(sepIndex + 1, answer.Length - sepIndex - 1) == request.Split('|').Last())
                 {
-                    result = k.Substring(1, sepIndex - 1);
+                    result = answer.Substring(1, sepIndex - 1);
                     break;
                 }
             }

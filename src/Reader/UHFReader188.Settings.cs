@@ -135,11 +135,11 @@ namespace UHFReaderConfigurator.Reader
 
       private async Task SetBandAsync(Band band)
       {
-         var dwBandCode = band.Type.AsByte();
-         if (dwBandCode == 5) dwBandCode = 4;
+         var bandCode = band.Type.AsByte();
+         if (bandCode == EBand.RUSBand.AsByte()) bandCode = EBand.EUBand.AsByte();
 
-         byte dminfre = Convert.ToByte(((dwBandCode & 0x03) << 6) | (band.MinFrequency & 0x3F));
-         byte dmaxfre = Convert.ToByte(((dwBandCode & 0x0C) << 4) | (band.MaxFrequency & 0x3F));
+         byte dminfre = Convert.ToByte(((bandCode & 0x03) << 6) | (band.MinFrequency & 0x3F));
+         byte dmaxfre = Convert.ToByte(((bandCode & 0x0C) << 4) | (band.MaxFrequency & 0x3F));
 
          deviceInfo.LastOperationResult = await Task.Run(() => StaticClassReader.Writedfre(ref deviceInfo.ComAddress, ref dmaxfre, ref dminfre, deviceInfo.Handle));
          Guard.OperationResult(deviceInfo.LastOperationResult);
