@@ -28,7 +28,7 @@ namespace UHFReaderConfigurator.Models
         public byte Ant { get; set; }
         public byte Channel { get; set; }
         public byte FilterTime { get; set; }
-        public byte TrigLeTime { get; set; }
+        public byte TriggerTime { get; set; }
         public ushort StepFreq { get; set; }
         public ushort StartFreqDe { get; set; }
         public ushort StartFreq { get; set; }

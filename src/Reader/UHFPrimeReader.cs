@@ -51,7 +51,7 @@ namespace UHFReaderConfigurator.Reader
 
             deviceInfo.Handle = IntPtr.Zero;
 
-            deviceInfo.LastOperationResult = await Task<int>.Run(() =>OpenDevice(out deviceInfo.Handle, com.ToString(), ConvertBaudRate(baudrate)));
+            deviceInfo.LastOperationResult = await Task.Run(() =>OpenDevice(out deviceInfo.Handle, com.ToString(), ConvertBaudRate(baudrate)));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
 
@@ -84,7 +84,7 @@ namespace UHFReaderConfigurator.Reader
         {
             Guard.IsConnected(this);
 
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => CloseDevice(deviceInfo.Handle));
+            deviceInfo.LastOperationResult = await Task.Run(() => CloseDevice(deviceInfo.Handle));
             Connected = false;
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
@@ -100,11 +100,11 @@ namespace UHFReaderConfigurator.Reader
             Guard.IsConnected(this);
 
             PrimeReaderInformation info = new PrimeReaderInformation();
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetDeviceInfo(deviceInfo.Handle, out info));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.GetDeviceInfo(deviceInfo.Handle, out info));
             Guard.OperationResult(deviceInfo.LastOperationResult);
 
             PrimeReaderSettings settings = new PrimeReaderSettings();
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetDevicePara(deviceInfo.Handle, out settings));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.GetDevicePara(deviceInfo.Handle, out settings));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
 
@@ -113,7 +113,7 @@ namespace UHFReaderConfigurator.Reader
                 Version = info.DeviceFirmwareVersion,
                 Power = (EPower)settings.Power,
                 Band = new Band(
-                    ConvertBandType((EPrimeBand)(int)settings.Region), 
+                    ConvertBandType((EPrimeBand)settings.Region), 
                     settings.StartFreq,
                     settings.StartFreqde,
                     settings.StepFreq,
@@ -123,9 +123,9 @@ namespace UHFReaderConfigurator.Reader
             };
         }
 
-        private static EBand ConvertBandType(EPrimeBand channelType)
+        private static EBand ConvertBandType(EPrimeBand band)
         {
-            switch (channelType)
+            switch (band)
             {
                 case EPrimeBand.Custom:
                     return EBand.User; 
@@ -156,7 +156,7 @@ namespace UHFReaderConfigurator.Reader
             Guard.IsConnected(this);
 
             PermissionSettings settings = new PermissionSettings();
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetLongPermissonPara(deviceInfo.Handle, out settings));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.GetLongPermissonPara(deviceInfo.Handle, out settings));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
 
@@ -177,7 +177,7 @@ namespace UHFReaderConfigurator.Reader
             Guard.IsConnected(this);
 
             PrimeReaderSettings settings = new PrimeReaderSettings();
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.GetDevicePara(deviceInfo.Handle, out settings));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.GetDevicePara(deviceInfo.Handle, out settings));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
 
@@ -200,7 +200,7 @@ namespace UHFReaderConfigurator.Reader
                 Ant = settings.Ant,
                 Channel = settings.Channel,
                 FilterTime = settings.Filtertime,
-                TrigLeTime = settings.Triggletime,
+                TriggerTime = settings.Triggletime,
                 StepFreq = settings.StepFreq,
                 StartFreqDe = settings.StartFreqde,
                 StartFreq = settings.StartFreq
@@ -243,9 +243,9 @@ namespace UHFReaderConfigurator.Reader
             throw new NotSupportedException();
         }
 
-        private static EPrimeBand ConvertBandType(EBand channelType)
+        private static EPrimeBand ConvertBandType(EBand band)
         {
-            switch (channelType)
+            switch (band)
             {
                 case EBand.RUSBand:
                     return EPrimeBand.Custom;
@@ -264,8 +264,8 @@ namespace UHFReaderConfigurator.Reader
 
         public async Task SetOutputDataSettingsAsync(OutputDataSettings settings,DeviceInformation info)
         {
-            var fr = BandConverter.Convert(info.Band.MinFrequency, info.Band.Type).ToString("F3", CultureInfo.InvariantCulture).Split('.');
-            byte baud = (byte)ConvertBandType(info.Band.Type);
+            var startFrequencyParts = BandConverter.Convert(info.Band.MinFrequency, info.Band.Type).ToString("F3", CultureInfo.InvariantCulture).Split('.');
+            byte region = (byte)ConvertBandType(info.Band.Type);
             var regSettings = ChannelRegion.GetRegionData(ConvertBandType(info.Band.Type));
 
             Guard.IsConnected(this);
@@ -279,7 +279,7 @@ namespace UHFReaderConfigurator.Reader
                 Port = settings.Port,
                 Wiegand = GetWiegand(settings),
                 Ant = settings.Ant,
-                Region = (byte)baud,
+                Region = region,
                 Channel = (byte)(info.Band.MaxFrequency - info.Band.MinFrequency + 1),
                 Power = (byte)info.Power,
                 Area = ConvertFromInventoryType(settings.MemoryInventory),
@@ -288,15 +288,15 @@ namespace UHFReaderConfigurator.Reader
                 Startaddr = settings.FirstWordAddress,
                 DataLen = settings.WordNum,
                 Filtertime = settings.FilterTime,
-                Triggletime = settings.TrigLeTime,
+                Triggletime = settings.TriggerTime,
                 Buzzertime = (byte)(settings.BeepDisabled ? 0x00 : 0x01),
                 TagTime = settings.TagTime,
-                StartFreq = ushort.Parse(fr[0]),
-                StartFreqde = ushort.Parse(fr[1]),
+                StartFreq = ushort.Parse(startFrequencyParts[0]),
+                StartFreqde = ushort.Parse(startFrequencyParts[1]),
                 StepFreq = regSettings.Item1,
             };
 
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.SetDevicePara(deviceInfo.Handle, primeSettings));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.SetDevicePara(deviceInfo.Handle, primeSettings));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
         }
@@ -316,7 +316,7 @@ namespace UHFReaderConfigurator.Reader
                 STARTADD = filterSettings.FilterStartAddress
             };
 
-            deviceInfo.LastOperationResult = await Task<int>.Run(() => StaticPrimeReader.SetLongPermissonPara(deviceInfo.Handle, permissionSettings));
+            deviceInfo.LastOperationResult = await Task.Run(() => StaticPrimeReader.SetLongPermissonPara(deviceInfo.Handle, permissionSettings));
 
             Guard.OperationResult(deviceInfo.LastOperationResult);
         }
