@@ -40,11 +40,11 @@ namespace UHFReaderConfigurator
             this.repositoryItemLookUpEditWiegand = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditBandType = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditOutputMode = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.repositoryItemLookUpEditOutMode = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEditWorkMode = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditPower = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditMaxFre = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditMinFre = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.repositoryItemLookUpEditSB = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEditBitNumbering = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemTextEditPassword = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.repositoryItemLookUpEditAddressType = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.repositoryItemLookUpEditOutputData = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -135,11 +135,11 @@ namespace UHFReaderConfigurator
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditWiegand)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditBandType)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutputMode)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutMode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditWorkMode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditPower)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditMaxFre)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditMinFre)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditSB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditBitNumbering)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEditPassword)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditAddressType)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutputData)).BeginInit();
@@ -371,11 +371,11 @@ namespace UHFReaderConfigurator
             this.repositoryItemLookUpEditWiegand,
             this.repositoryItemLookUpEditBandType,
             this.repositoryItemLookUpEditOutputMode,
-            this.repositoryItemLookUpEditOutMode,
+            this.repositoryItemLookUpEditWorkMode,
             this.repositoryItemLookUpEditPower,
             this.repositoryItemLookUpEditMaxFre,
             this.repositoryItemLookUpEditMinFre,
-            this.repositoryItemLookUpEditSB,
+            this.repositoryItemLookUpEditBitNumbering,
             this.repositoryItemTextEditPassword,
             this.repositoryItemLookUpEditAddressType,
             this.repositoryItemLookUpEditOutputData,
@@ -432,17 +432,17 @@ namespace UHFReaderConfigurator
             this.repositoryItemLookUpEditOutputMode.ShowHeader = false;
             this.repositoryItemLookUpEditOutputMode.ValueMember = "Value";
             // 
-            // repositoryItemLookUpEditOutMode
+            // repositoryItemLookUpEditWorkMode
             // 
-            this.repositoryItemLookUpEditOutMode.AutoHeight = false;
-            this.repositoryItemLookUpEditOutMode.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemLookUpEditWorkMode.AutoHeight = false;
+            this.repositoryItemLookUpEditWorkMode.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemLookUpEditOutMode.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.repositoryItemLookUpEditWorkMode.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name4")});
-            this.repositoryItemLookUpEditOutMode.DisplayMember = "Name";
-            this.repositoryItemLookUpEditOutMode.Name = "repositoryItemLookUpEditOutMode";
-            this.repositoryItemLookUpEditOutMode.ShowHeader = false;
-            this.repositoryItemLookUpEditOutMode.ValueMember = "Value";
+            this.repositoryItemLookUpEditWorkMode.DisplayMember = "Name";
+            this.repositoryItemLookUpEditWorkMode.Name = "repositoryItemLookUpEditWorkMode";
+            this.repositoryItemLookUpEditWorkMode.ShowHeader = false;
+            this.repositoryItemLookUpEditWorkMode.ValueMember = "Value";
             // 
             // repositoryItemLookUpEditPower
             // 
@@ -481,17 +481,17 @@ namespace UHFReaderConfigurator
             this.repositoryItemLookUpEditMinFre.ShowHeader = false;
             this.repositoryItemLookUpEditMinFre.ValueMember = "Value";
             // 
-            // repositoryItemLookUpEditSB
+            // repositoryItemLookUpEditBitNumbering
             // 
-            this.repositoryItemLookUpEditSB.AutoHeight = false;
-            this.repositoryItemLookUpEditSB.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemLookUpEditBitNumbering.AutoHeight = false;
+            this.repositoryItemLookUpEditBitNumbering.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemLookUpEditSB.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.repositoryItemLookUpEditBitNumbering.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name14")});
-            this.repositoryItemLookUpEditSB.DisplayMember = "Name";
-            this.repositoryItemLookUpEditSB.Name = "repositoryItemLookUpEditSB";
-            this.repositoryItemLookUpEditSB.ShowHeader = false;
-            this.repositoryItemLookUpEditSB.ValueMember = "Value";
+            this.repositoryItemLookUpEditBitNumbering.DisplayMember = "Name";
+            this.repositoryItemLookUpEditBitNumbering.Name = "repositoryItemLookUpEditBitNumbering";
+            this.repositoryItemLookUpEditBitNumbering.ShowHeader = false;
+            this.repositoryItemLookUpEditBitNumbering.ValueMember = "Value";
             // 
             // repositoryItemTextEditPassword
             // 
@@ -659,7 +659,7 @@ namespace UHFReaderConfigurator
             this.rowMode.Name = "rowMode";
             this.rowMode.Properties.Caption = "Режим";
             this.rowMode.Properties.FieldName = "WorkMode";
-            this.rowMode.Properties.RowEdit = this.repositoryItemLookUpEditOutMode;
+            this.rowMode.Properties.RowEdit = this.repositoryItemLookUpEditWorkMode;
             // 
             // rowOutputDataType
             // 
@@ -752,7 +752,7 @@ namespace UHFReaderConfigurator
             this.rowDataBegin.Name = "rowDataBegin";
             this.rowDataBegin.Properties.Caption = "Начало данных";
             this.rowDataBegin.Properties.FieldName = "BitNumbering";
-            this.rowDataBegin.Properties.RowEdit = this.repositoryItemLookUpEditSB;
+            this.rowDataBegin.Properties.RowEdit = this.repositoryItemLookUpEditBitNumbering;
             // 
             // rowImpulseWidth
             // 
@@ -1219,11 +1219,11 @@ namespace UHFReaderConfigurator
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditWiegand)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditBandType)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutputMode)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutMode)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditWorkMode)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditPower)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditMaxFre)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditMinFre)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditSB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditBitNumbering)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEditPassword)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditAddressType)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditOutputData)).EndInit();
@@ -1299,11 +1299,11 @@ namespace UHFReaderConfigurator
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditWiegand;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditBandType;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditOutputMode;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditOutMode;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditWorkMode;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditPower;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditMaxFre;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditMinFre;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditSB;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditBitNumbering;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEditPassword;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditAddressType;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditOutputData;

@@ -361,7 +361,7 @@ namespace UHFReaderConfigurator
         }
 
         void SetAvailableWorkModes() =>
-            repositoryItemLookUpEditOutMode.DataSource =
+            repositoryItemLookUpEditWorkMode.DataSource =
                 Extensions.Localize<EWorkMode>(null,
                     connectionViewModel.ReaderModel == EReaderModel.UHFPrime
                         ? new[]
@@ -418,7 +418,7 @@ namespace UHFReaderConfigurator
             repositoryItemLookUpEditAddressType.DataSource =
                 Extensions.Localize<EAddressType>();
             SetAvailableInventory();
-            repositoryItemLookUpEditSB.DataSource =
+            repositoryItemLookUpEditBitNumbering.DataSource =
                 Extensions.Localize<EBitNumbering>();
             repositoryItemLookUpEditPulseInterval.DataSource =
                 mainViewModel.GetPulseIntervalRange();

@@ -18,7 +18,7 @@ namespace UHFReaderConfigurator.Reader
         public static readonly Command Parity = new Command("PR", "|13");
         public static readonly Command DataBits = new Command("BB", "|14");
         public static readonly Command OnTheFlyCommand = new Command("RC", "|15");
-        public static readonly Command PocketLength = new Command("ML", "|16");
+        public static readonly Command PacketLength = new Command("ML", "|16");
         public static readonly Command Delay = new Command("MD", "|17");
         public static readonly Command RemoteIP = new Command("DI", "|18");
         public static readonly Command RemotePort = new Command("DP", "|19");
